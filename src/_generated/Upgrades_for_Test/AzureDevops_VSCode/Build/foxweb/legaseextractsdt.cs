@@ -293,4 +293,75 @@ namespace GeneXus.Programs
       }
    }
 
+   public class portalcorredorpolizas_level_detail_datagrid__default : DataStoreHelperBase
+   {
+      protected Object[] conditional_P00002( IGxContext context ,
+                                             string AV14cPPolizaNumero ,
+                                             string A123PPolizaNumero ,
+                                             string A121PContratanteCodIdentificador )
+      {
+         System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
+         string scmdbuf;
+         short[] GXv_int1 = new short[6];
+         Object[] GXv_Object2 = new Object[2];
+         scmdbuf = "SELECT PContratanteCodIdentificador, PPolizaNumero, PCPolizaId, PPolizaEndosoNumeros, PCorredorId, PContratanteNombreCompleto, PPolizaFechaEmision FROM PCPoliza";
+         AddWhere(sWhereString, "(PContratanteCodIdentificador = ( :PContratanteCodIdentificador))");
+         AddWhere(sWhereString, "(PPolizaNumero = ( :PPolizaNumero))");
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV14cPPolizaNumero)) )
+         {
+            AddWhere(sWhereString, "(PPolizaNumero like :lV14cPPolizaNumero)");
+         }
+         else
+         {
+            GXv_int1[2] = 1;
+         }
+         scmdbuf += sWhereString;
+         scmdbuf += " ORDER BY PCPolizaId";
+         scmdbuf += " OFFSET :GXPagingFrom2 LIMIT CASE WHEN :GXPagingTo2 > 0 THEN :GXPagingTo2 ELSE NULL END";
+         GXv_Object2[0] = scmdbuf;
+         GXv_Object2[1] = GXv_int1;
+         return GXv_Object2 ;
+      }
+
+      public override Object [] getDynamicStatement( int cursor ,
+                                                     IGxContext context ,
+                                                     Object [] dynConstraints )
+      {
+         return conditional_P00002(context, (string)dynConstraints[0] , (string)dynConstraints[1] , (string)dynConstraints[2] );
+      }
+
+      public override ForEachCursor[] getCursors( )
+      {
+         return new ForEachCursor[] {
+          new ForEachCursor(new CursorDef("P00002", new ParDef[] {
+          new ParDef("PContratanteCodIdentificador"){Nullable=true} ,
+          new ParDef("PPolizaNumero"){Nullable=true} ,
+          new ParDef("lV14cPPolizaNumero") ,
+          new ParDef("GXPagingFrom2") ,
+          new ParDef("GXPagingTo2") ,
+          new ParDef("GXPagingTo2")
+          }))
+       };
+      }
+
+      public override void getResults( int cursor ,
+                                       IFieldGetter rslt ,
+                                       Object[] buf )
+      {
+         ((string[]) buf[0])[0] = rslt.getVarchar(1);
+         ((bool[]) buf[1])[0] = rslt.wasNull(1);
+         ((string[]) buf[2])[0] = rslt.getVarchar(2);
+         ((bool[]) buf[3])[0] = rslt.wasNull(2);
+         ((long[]) buf[4])[0] = rslt.getLong(3);
+         ((short[]) buf[5])[0] = rslt.getShort(4);
+         ((bool[]) buf[6])[0] = rslt.wasNull(4);
+         ((long[]) buf[7])[0] = rslt.getLong(5);
+         ((bool[]) buf[8])[0] = rslt.wasNull(5);
+         ((string[]) buf[9])[0] = rslt.getVarchar(6);
+         ((bool[]) buf[10])[0] = rslt.wasNull(6);
+         ((DateTime[]) buf[11])[0] = rslt.getGXDate(7);
+         ((bool[]) buf[12])[0] = rslt.wasNull(7);
+      }
+   }
+
 }
