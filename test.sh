@@ -3,7 +3,7 @@
 # builds and runs the tests.
 set -e
 cd "$(dirname "$0")"
-if ! command -v mono >/dev/null || ! command -v pg_ctlcluster >/dev/null; then
+if ! command -v mono >/dev/null || ! ls /usr/lib/postgresql/*/bin/postgres >/dev/null 2>&1; then
    apt-get update
    DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete postgresql
 fi
