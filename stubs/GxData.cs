@@ -77,17 +77,6 @@ namespace GeneXus.Data.NTier
 		public bool Nullable;
 	}
 
-	public class CursorDef
-	{
-		public CursorDef(string name, ParDef[] parms)
-		{
-			Name = name;
-			Parms = parms;
-		}
-		public readonly string Name;
-		public readonly ParDef[] Parms;
-	}
-
 	public interface IFieldGetter
 	{
 		string getVarchar(int id);
@@ -97,11 +86,11 @@ namespace GeneXus.Data.NTier
 		bool wasNull(int id);
 	}
 
-	// A cursor's definition and, while it is open, its rows; fields are numbered from 1, NULL reads as the empty value.
+	// A cursor's parameters and, while it is open, its rows; fields are numbered from 1, NULL reads as the empty value.
 	public class ForEachCursor : IFieldGetter
 	{
-		public ForEachCursor(CursorDef def) { Def = def; }
-		public readonly CursorDef Def;
+		public ForEachCursor(ParDef[] parms) { Parms = parms; }
+		public readonly ParDef[] Parms;
 		internal DbDataReader reader;
 
 		T get<T>(int id) { return reader.IsDBNull(id - 1) ? default(T) : (T)reader.GetValue(id - 1); }
@@ -164,7 +153,7 @@ namespace GeneXus.Data.NTier
 			DbCommand command = context.GetDataStore(helper.getDataStoreName()).Connection.CreateCommand();
 			command.CommandText = (string)statement[0];
 			int i = 0, p = 0;
-			foreach (ParDef par in cursors[cursor].Def.Parms)
+			foreach (ParDef par in cursors[cursor].Parms)
 			{
 				bool isNull = par.Nullable && (bool)parms[i++];
 				Object value = parms[i++];

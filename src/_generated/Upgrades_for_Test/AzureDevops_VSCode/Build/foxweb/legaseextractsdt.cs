@@ -333,14 +333,14 @@ namespace GeneXus.Programs
       public override ForEachCursor[] getCursors( )
       {
          return new ForEachCursor[] {
-          new ForEachCursor(new CursorDef("P00002", new ParDef[] {
+          new ForEachCursor(new ParDef[] {
           new ParDef("PContratanteCodIdentificador"){Nullable=true} ,
           new ParDef("PPolizaNumero"){Nullable=true} ,
           new ParDef("lV14cPPolizaNumero") ,
           new ParDef("GXPagingFrom2") ,
           new ParDef("GXPagingTo2") ,
           new ParDef("GXPagingTo2")
-          }))
+          })
        };
       }
 
